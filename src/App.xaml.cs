@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace LorvoNor
+{
+	public partial class App : Application
+	{
+	}
+}
