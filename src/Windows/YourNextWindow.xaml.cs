@@ -31,8 +31,8 @@ namespace LorvoNor.Windows
             // The host goes into the visual tree before LoadFile is called.
             grid1.Children.Add(host);
 
-            //load pdf file
-            winpdf.LoadFile(@"C:\src\LorvoNor\Resources\PDF_Examples\pdf1.pdf");
+            //load the sample pdf file that the build copies beside the program
+            winpdf.LoadFile(System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources", "PDF_Examples", "pdf1.pdf"));
             //set zoom value [50%]
             winpdf.setZoom(50);
         }
