@@ -93,17 +93,28 @@ namespace LorvoNor.Windows
 
                 double height = -1;
                 double weight = -1;
+                bool allfieldsNumeric = true;
 
-                // On a failed parse TryParse sets the out value to 0, not -1, and the field is
-                // only coloured red; the background is never reset when the text becomes valid.
+                // A field that holds no number is coloured red and the result is cleared; a field
+                // that parses again gets its usual background back.
                 if (!double.TryParse(tbHeight.Text, out height))
                 {
                     tbHeight.Background = new SolidColorBrush(Colors.Red);
+                    allfieldsNumeric = false;
                 }
+                else { tbHeight.ClearValue(TextBox.BackgroundProperty); }
 
                 if (!double.TryParse(tbWeight.Text, out weight))
                 {
                     tbWeight.Background = new SolidColorBrush(Colors.Red);
+                    allfieldsNumeric = false;
+                }
+                else { tbWeight.ClearValue(TextBox.BackgroundProperty); }
+
+                if (allfieldsNumeric == false)
+                {
+                    tbBMI.Text = "";
+                    return;
                 }
 
                 // Height is used as entered, so the bands below only make sense when it is in
@@ -152,15 +163,27 @@ namespace LorvoNor.Windows
 
                 double waist = -1;
                 double hip = -1;
+                bool allfieldsNumeric = true;
 
                 if (!double.TryParse(tbWaist.Text, out waist))
                 {
                     tbWaist.Background = new SolidColorBrush(Colors.Red);
+                    allfieldsNumeric = false;
                 }
+                else { tbWaist.ClearValue(TextBox.BackgroundProperty); }
 
                 if (!double.TryParse(tbHip.Text, out hip))
                 {
                     tbHip.Background = new SolidColorBrush(Colors.Red);
+                    allfieldsNumeric = false;
+                }
+                else { tbHip.ClearValue(TextBox.BackgroundProperty); }
+
+                // A field that holds no number clears the ratio rather than dividing by zero.
+                if (allfieldsNumeric == false)
+                {
+                    tbWaistHipRatio.Text = "";
+                    return;
                 }
 
                 // A hip of 0 yields Infinity or NaN in double arithmetic rather than throwing.
