@@ -43,6 +43,7 @@ namespace LorvoNor
 			}
 			catch (Exception)
 			{
+				this.Visibility = System.Windows.Visibility.Visible;
 			}
 		}
 

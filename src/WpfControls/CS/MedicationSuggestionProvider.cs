@@ -59,8 +59,9 @@ namespace WpfControls.CS
             // callers must handle null.
             if (string.IsNullOrEmpty(filter)) { return null; }
             if (filter.Length < 3) { return null; }
-            // Built lazily on the first real query; this null check runs outside the lock.
-            if (lstMedications == null) { Init(); }
+            // Built lazily on the first real query; the check and the build both hold the lock,
+            // so no caller sees a half-built list.
+            lock (objLock) { if (lstMedications == null) { Init(); } }
 
             List<string> filteredResults = new List<string>();
             // Lowercasing both sides makes the match case-insensitive under the current culture;
