@@ -5,17 +5,6 @@ using System.Windows.Controls;
 
 namespace LorvoNor.Windows
 {
-	public class dgTemplateSelector : DataTemplateSelector
-	{
-		public DataTemplate MaleTemplate { get; set; }
-		public DataTemplate FemaleTemplate { get; set; }
-
-		public override DataTemplate SelectTemplate(object item, DependencyObject container)
-		{
-			return base.SelectTemplate(item, container);
-		}
-	}
-
 	/// <summary>
 	/// Height in metres, accepted from 0.3 to 3.0 inclusive. Null, non-string and unparsable values
 	/// each get their own message.
