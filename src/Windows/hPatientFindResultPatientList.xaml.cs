@@ -17,25 +17,25 @@ namespace LorvoNor.Windows
 
             // TEST DATA
             {
-                System.Data.DataTable testFam = new DataTable("PatientList");
-                testFam.Columns.Add("PATIENT CODE");
+                System.Data.DataTable testPatientList = new DataTable("PatientList");
+                testPatientList.Columns.Add("PATIENT CODE");
                 // Typed as DateTime so the AutoGeneratingColumn handler can recognise it and apply
                 // the date format.
-                testFam.Columns.Add("PATIENT DATE OF BIRTH", typeof(DateTime));
+                testPatientList.Columns.Add("PATIENT DATE OF BIRTH", typeof(DateTime));
 
-                DataRow dr = testFam.NewRow();
+                DataRow dr = testPatientList.NewRow();
                 dr.ItemArray = new object[] { "ABC12345", new DateTime(1925, 11, 25) };
-                testFam.Rows.Add(dr);
+                testPatientList.Rows.Add(dr);
 
-                DataRow dr2 = testFam.NewRow();
+                DataRow dr2 = testPatientList.NewRow();
                 dr2.ItemArray = new object[] { "ABC65873", new DateTime(1942, 5, 31) };
-                testFam.Rows.Add(dr2);
+                testPatientList.Rows.Add(dr2);
 
-                DataRow dr3 = testFam.NewRow();
+                DataRow dr3 = testPatientList.NewRow();
                 dr3.ItemArray = new object[] { "ABC65395", new DateTime(1926, 4, 20) };
-                testFam.Rows.Add(dr3);
+                testPatientList.Rows.Add(dr3);
 
-                DataView vw = new DataView(testFam);
+                DataView vw = new DataView(testPatientList);
                 // Bound through a DataView so the grid generates one column per DataTable column.
                 this.dgPatientList.ItemsSource = vw;
             }
@@ -45,7 +45,7 @@ namespace LorvoNor.Windows
         /// Runs once per generated column, before the grid is shown; only DateTime columns are
         /// changed.
         /// </summary>
-        private void dgAnnouncements_AutoGeneratingColumn(object sender, System.Windows.Controls.DataGridAutoGeneratingColumnEventArgs e)
+        private void dgPatientList_AutoGeneratingColumn(object sender, System.Windows.Controls.DataGridAutoGeneratingColumnEventArgs e)
         {
             // Sets date format for DateTime columns.
             if (e.PropertyType == typeof(System.DateTime))
@@ -60,7 +60,7 @@ namespace LorvoNor.Windows
         /// MinWidth before switching to star sizing lets columns share spare space without
         /// shrinking below their content.
         /// </summary>
-        private void dgAnnouncements_Loaded(object sender, RoutedEventArgs e)
+        private void dgPatientList_Loaded(object sender, RoutedEventArgs e)
         {
             // Sets min column widths
             foreach (DataGridColumn item in this.dgPatientList.Columns)
