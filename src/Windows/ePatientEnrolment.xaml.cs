@@ -32,7 +32,7 @@ namespace LorvoNor.Windows
                     return;
                 }
                 
-                DateTime dtDoB = (DateTime)dtpDoB.SelectedDate.Value;
+                DateTime dtDoB = dtpDoB.SelectedDate.Value;
                 DateTime now = DateTime.Now;
 
                 // Age in whole years: the year difference is reduced by one if this year's

@@ -121,20 +121,20 @@ namespace LorvoNor.Windows
                 // metres and weight in kilograms; a height of 0 gives Infinity or NaN, not an
                 // exception.
                 double bmi = weight / Math.Pow(height, 2.0);
-                string bmii = bmi.ToString("N2");
+                string bmiText = bmi.ToString("N2");
 
                 // Each band is a half-open range tested from the bottom up, so a value on a
                 // boundary such as 18.5 falls into the higher band.
-                if      (bmi < 15.0)    { bmii = bmii + " (Very severely underweight) "; }
-                else if (bmi < 16.0)    { bmii = bmii + " (Severely underweight) "; }
-                else if (bmi < 18.5)    { bmii = bmii + " (Underweight) "; }
-                else if (bmi < 25.0)    { bmii = bmii + " (Normal) "; }
-                else if (bmi < 30.0)    { bmii = bmii + " (Overweight) "; }
-                else if (bmi < 35.0)    { bmii = bmii + " (Obese Class I (Moderately obese) "; }
-                else if (bmi < 40.0)    { bmii = bmii + " (Obese Class II (Severely obese) "; }
-                else if (bmi >= 40.0)    { bmii = bmii + " Obese Class III (Very severely obese) "; }
+                if      (bmi < 15.0)    { bmiText = bmiText + " (Very severely underweight) "; }
+                else if (bmi < 16.0)    { bmiText = bmiText + " (Severely underweight) "; }
+                else if (bmi < 18.5)    { bmiText = bmiText + " (Underweight) "; }
+                else if (bmi < 25.0)    { bmiText = bmiText + " (Normal) "; }
+                else if (bmi < 30.0)    { bmiText = bmiText + " (Overweight) "; }
+                else if (bmi < 35.0)    { bmiText = bmiText + " (Obese Class I (Moderately obese) "; }
+                else if (bmi < 40.0)    { bmiText = bmiText + " (Obese Class II (Severely obese) "; }
+                else if (bmi >= 40.0)    { bmiText = bmiText + " Obese Class III (Very severely obese) "; }
 
-                tbBMI.Text = bmii;
+                tbBMI.Text = bmiText;
             }
             catch(Exception ex)
             {
@@ -188,9 +188,7 @@ namespace LorvoNor.Windows
 
                 // A hip of 0 yields Infinity or NaN in double arithmetic rather than throwing.
                 double whr = waist / hip;
-                string whrstr = whr.ToString("N2");
-
-                tbWaistHipRatio.Text = whrstr;
+                tbWaistHipRatio.Text = whr.ToString("N2");
             }
             catch (Exception ex)
             {

@@ -7,13 +7,13 @@ namespace WpfControls.CS
     {
         public override ValidationResult Validate(object value, System.Globalization.CultureInfo cultureInfo)
         {
-            ValidationResult x = new ValidationResult(true, null);
+            ValidationResult result = new ValidationResult(true, null);
             // Only null and DBNull fail; an empty string passes this rule.
             if (value == null || value == DBNull.Value)
             {
-                x = new ValidationResult(false, "Required!");
+                result = new ValidationResult(false, "Required!");
             }
-            return x;
+            return result;
         }
     }
 }
